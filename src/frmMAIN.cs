@@ -850,7 +850,7 @@ namespace ZenreRo.com___Email_Grabber
                 
             }
 
-            if (this.WindowState.ToString() == "Normal")
+            if (this.WindowState.ToString() == "Normal" && DOTHIS == 'N')
             {
                 cbSE.Left -= 590;
                 tbLOC.Width -= 295;
