@@ -751,6 +751,7 @@ namespace ZenreRo.com___Email_Grabber
                 // with a byte order mark for another encoding. The charset in the Content-Type
                 // header is not consulted.
                 responseFromServer = sr.ReadToEnd();
+                myResponse.Close();
             }
             catch
             {
@@ -782,6 +783,7 @@ namespace ZenreRo.com___Email_Grabber
             HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
             StreamReader sr = new StreamReader(myResponse.GetResponseStream());
             string returnString = sr.ReadToEnd();
+            myResponse.Close();
             return returnString;
         }
         public static string GETHTML3(string URL, TextBox TBA, MaskedTextBox TBP, TextBox TBU, MaskedTextBox TBPW)
@@ -805,6 +807,7 @@ namespace ZenreRo.com___Email_Grabber
             // The whole body is read into memory before returning, so a very large page is held in
             // a single string.
             string returnString = sr.ReadToEnd();
+            myResponse.Close();
             return returnString;
         }
         /// <summary>
@@ -830,6 +833,7 @@ namespace ZenreRo.com___Email_Grabber
             HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
             StreamReader sr = new StreamReader(myResponse.GetResponseStream());
             string returnString = sr.ReadToEnd();
+            myResponse.Close();
             return returnString;
         }
         /// <summary>
@@ -855,6 +859,7 @@ namespace ZenreRo.com___Email_Grabber
             HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
             StreamReader sr = new StreamReader(myResponse.GetResponseStream());
             string returnString = sr.ReadToEnd();
+            myResponse.Close();
             return returnString;
         }
         /// <summary>
@@ -880,6 +885,7 @@ namespace ZenreRo.com___Email_Grabber
             HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
             StreamReader sr = new StreamReader(myResponse.GetResponseStream());
             string returnString = sr.ReadToEnd();
+            myResponse.Close();
             return returnString;
         }
         /// <summary>
