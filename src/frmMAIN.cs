@@ -117,7 +117,7 @@ namespace ZenreRo.com___Email_Grabber
             {
 
                 NEWLINE = LIST.SubItems[1].Text + "," + LIST.SubItems[2].Text + "," + LIST.SubItems[3].Text + "," + LIST.SubItems[4].Text;
-                COPIER.Append(LIST.Text + NEWLINE + Environment.NewLine);
+                COPIER.Append(LIST.Text + "," + NEWLINE + Environment.NewLine);
 
             }
             Clipboard.SetDataObject(COPIER.ToString());
@@ -891,7 +891,7 @@ namespace ZenreRo.com___Email_Grabber
 
         private void cmsLVri_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem LV in lvEMAIL.Items)
+            foreach (ListViewItem LV in new ArrayList(lvEMAIL.Items))
             {
                 if (LV.Selected == true)
                 {
@@ -983,7 +983,7 @@ namespace ZenreRo.com___Email_Grabber
             {
                 return RESULT;
             }
-            if (Uri.TryCreate("http://" + TEXT, UriKind.Absolute, out RESULT) && RESULT.Scheme == Uri.UriSchemeHttp && RESULT.Host != "")
+            if (RESULT == null && Uri.TryCreate("http://" + TEXT, UriKind.Absolute, out RESULT) && RESULT.Scheme == Uri.UriSchemeHttp && RESULT.Host != "")
             {
                 return RESULT;
             }

@@ -34,6 +34,23 @@ namespace EmailGrabber.Tests
             return form;
         }
 
+        /// <summary>The form behind the check with the list holding these rows of five cells, as a scan and Find Emails leave it.</summary>
+        public static frmMAIN Form(string trial, params string[][] rows)
+        {
+            frmMAIN form = Form(trial);
+            foreach (string[] row in rows)
+            {
+                Get<ListView>(form, "lvEMAIL").Items.Add(new ListViewItem(row));
+            }
+            return form;
+        }
+
+        public static string[][] Rows(frmMAIN form)
+        {
+            return Get<ListView>(form, "lvEMAIL").Items.Cast<ListViewItem>()
+                .Select(row => row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text).ToArray()).ToArray();
+        }
+
         public static T Get<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, ANY).GetValue(target);
@@ -89,6 +106,17 @@ namespace EmailGrabber.Tests
             timer.Stop();
             Assert.NotNull(open);
             return open;
+        }
+
+        /// <summary>Runs the action, whose file dialog gets the path typed as its file name and is confirmed.</summary>
+        public static void ChooseFile(Action action, string path)
+        {
+            Dialog(action, dialog =>
+            {
+                Control[] controls = dialog.Controls.Cast<Control>().ToArray();
+                controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                controls.OfType<Button>().First(button => button.Text == "Save" || button.Text == "Open").PerformClick();
+            });
         }
 
         /// <summary>Runs the action and returns the text of the message box it shows, which is closed.</summary>

@@ -56,9 +56,7 @@ namespace EmailGrabber.Tests
         static string[][] Rows(frmMAIN form, int cells = 4)
         {
             string[] names = PLUMBERS.Select(p => p[0]).ToArray();
-            return Behind.Get<ListView>(form, "lvEMAIL").Items.Cast<ListViewItem>()
-                .Select(row => row.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(cells).Select(cell => cell.Text).ToArray())
-                .OrderBy(row => System.Array.IndexOf(names, row[0])).ToArray();
+            return Behind.Rows(form).Select(row => row.Take(cells).ToArray()).OrderBy(row => System.Array.IndexOf(names, row[0])).ToArray();
         }
 
         [Fact]
