@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZenreRo.com___Email_Grabber;
