@@ -89,7 +89,7 @@ namespace WebStandIn
                 }
                 byte[] body = Encoding.UTF8.GetBytes(page ?? "<html><body>Not found</body></html>");
                 byte[] head = Encoding.ASCII.GetBytes((page == null ? "HTTP/1.1 404 Not Found" : "HTTP/1.1 200 OK")
-                    + "\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                    + "\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
                 stream.Write(head, 0, head.Length);
                 stream.Write(body, 0, body.Length);
             }

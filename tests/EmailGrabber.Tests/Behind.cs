@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -18,6 +19,15 @@ namespace EmailGrabber.Tests
     static class Behind
     {
         const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        static Behind()
+        {
+            // With no sound card, Mono's SoundPlayer spins on a pool thread for ever, one for each
+            // completion sound, until the fetches starve. ALSA's null device takes the sound.
+            string alsa = Path.Combine(Path.GetTempPath(), "alsa-null.conf");
+            File.WriteAllText(alsa, "pcm.!default { type null }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", alsa);
+        }
 
         public static frmMAIN Form(string trial = "1")
         {

@@ -16,10 +16,6 @@ namespace EmailGrabber.Tests
 
         public StandIn()
         {
-            // Mono's HttpWebRequest finishes each blocking fetch on thread-pool threads, and the
-            // test host holds pool threads of its own: with the pool at its small default, the
-            // form's four workers then wait out their 12 s timeout now and then.
-            System.Threading.ThreadPool.SetMinThreads(16, 16);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             Port = ((IPEndPoint)probe.LocalEndpoint).Port;
