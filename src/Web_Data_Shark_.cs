@@ -48,31 +48,24 @@ namespace ZenreRo.com___Email_Grabber
                 // the anchor, such as <b>Contact</b>, stays in the value, but the Contains test
                 // below still finds the word in it.
                 string val = match.Groups["value"].Value.Trim();
-                // HREF is overwritten on every match, so once the loop has run, the initial "df"
-                // only survives when the pattern found no anchors at all.
-                HREF = match.Groups["href"].Value;
+                // HREF is read only from a contact anchor, so the initial "df" survives when no
+                // anchor text contains "contact".
                 // The test is a substring test, so "Contact Us", "CONTACTS" and "Contact our team"
                 // all qualify.
                 if (val.ToLower().Contains("contact"))
                 {
+                    HREF = match.Groups["href"].Value;
                     // Hrefs that are empty, a bare "#", a mailto: link or a javascript: call are
                     // not resolved. The surrounding branch still ends the loop for them, through
                     // the break after this block.
                     if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
                     {
-                        if (HREF.StartsWith("/"))
-                        {
-                            if (URL.EndsWith("/"))
-                            {
-                                HREF = URL.Remove(URL.Length - 1, 1) + HREF;
-                            }
-                            else
-                            {
-                                HREF = URL + HREF;
-                            }
-                        }
                         Uri baseUri = new Uri(URL);
                         Uri root = new Uri(baseUri, "/");
+                        if (HREF.StartsWith("/"))
+                        {
+                            HREF = root.GetLeftPart(UriPartial.Authority) + HREF;
+                        }
                         // Only hrefs starting with ".." or with neither "/" nor "http" go through
                         // Uri resolution. Absolute "http..." and "https..." links pass through
                         // untouched.
@@ -103,8 +96,9 @@ namespace ZenreRo.com___Email_Grabber
                 }
             }
             // The caller gets one of four results: the resolved or absolute link, the raw excluded
-            // href, an empty string after a failed resolution, or the last anchor's raw href when
-            // no anchor text contains "contact".
+            // href, an empty string after a failed resolution, or "df" when no anchor text
+            // contains "contact".
+            LB.EndUpdate();
             return HREF;
         }
         /// <summary>
@@ -121,27 +115,20 @@ namespace ZenreRo.com___Email_Grabber
             foreach (Match match in matches)
             {
                 string val = match.Groups["value"].Value.Trim();
-                HREF = match.Groups["href"].Value;
                 // Because this is a substring test, an anchor reading "Contact" in a page header
                 // usually wins over a more specific link further down the page, since only the
                 // first hit counts.
                 if (val.ToLower().Contains("contact"))
                 {
+                    HREF = match.Groups["href"].Value;
                     if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
                     {
-                        if (HREF.StartsWith("/"))
-                        {
-                            if (URL.EndsWith("/"))
-                            {
-                                HREF = URL.Remove(URL.Length - 1, 1) + HREF;
-                            }
-                            else
-                            {
-                                HREF = URL + HREF;
-                            }
-                        }
                         Uri baseUri = new Uri(URL);
                         Uri root = new Uri(baseUri, "/");
+                        if (HREF.StartsWith("/"))
+                        {
+                            HREF = root.GetLeftPart(UriPartial.Authority) + HREF;
+                        }
                         if ((HREF.StartsWith("..")) || ((!HREF.StartsWith("/")) && (!HREF.StartsWith("http"))))
                         {
                             try
@@ -163,6 +150,7 @@ namespace ZenreRo.com___Email_Grabber
                     break;
                 }
             }
+            LB.EndUpdate();
             return HREF;
         }
         public static string GETFILTEREDLINKS3(string HTMLSOURCE, string URL, ListBox LB)
@@ -174,24 +162,17 @@ namespace ZenreRo.com___Email_Grabber
             foreach (Match match in matches)
             {
                 string val = match.Groups["value"].Value.Trim();
-                HREF = match.Groups["href"].Value;
                 if (val.ToLower().Contains("contact"))
                 {
+                    HREF = match.Groups["href"].Value;
                     if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
                     {
-                        if (HREF.StartsWith("/"))
-                        {
-                            if (URL.EndsWith("/"))
-                            {
-                                HREF = URL.Remove(URL.Length - 1, 1) + HREF;
-                            }
-                            else
-                            {
-                                HREF = URL + HREF;
-                            }
-                        }
                         Uri baseUri = new Uri(URL);
                         Uri root = new Uri(baseUri, "/");
+                        if (HREF.StartsWith("/"))
+                        {
+                            HREF = root.GetLeftPart(UriPartial.Authority) + HREF;
+                        }
                         if ((HREF.StartsWith("..")) || ((!HREF.StartsWith("/")) && (!HREF.StartsWith("http"))))
                         {
                             try
@@ -210,6 +191,7 @@ namespace ZenreRo.com___Email_Grabber
                     break;
                 }
             }
+            LB.EndUpdate();
             return HREF;
         }
         /// <summary>
@@ -225,24 +207,17 @@ namespace ZenreRo.com___Email_Grabber
             foreach (Match match in matches)
             {
                 string val = match.Groups["value"].Value.Trim();
-                HREF = match.Groups["href"].Value;
                 if (val.ToLower().Contains("contact"))
                 {
+                    HREF = match.Groups["href"].Value;
                     if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
                     {
-                        if (HREF.StartsWith("/"))
-                        {
-                            if (URL.EndsWith("/"))
-                            {
-                                HREF = URL.Remove(URL.Length - 1, 1) + HREF;
-                            }
-                            else
-                            {
-                                HREF = URL + HREF;
-                            }
-                        }
                         Uri baseUri = new Uri(URL);
                         Uri root = new Uri(baseUri, "/");
+                        if (HREF.StartsWith("/"))
+                        {
+                            HREF = root.GetLeftPart(UriPartial.Authority) + HREF;
+                        }
                         // A protocol-relative href such as "//cdn.example.com/c" starts with "/",
                         // so the concatenation step has already handled it and it skips
                         // resolution.
@@ -264,6 +239,7 @@ namespace ZenreRo.com___Email_Grabber
                     break;
                 }
             }
+            LB.EndUpdate();
             return HREF;
         }
         /// <summary>
@@ -311,19 +287,12 @@ namespace ZenreRo.com___Email_Grabber
                 // stop at the first contact anchor.
                 if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
                 {
-                    if (HREF.StartsWith("/"))
-                    {
-                        if (URL.EndsWith("/"))
-                        {
-                            HREF = URL.Remove(URL.Length - 1, 1) + HREF;
-                        }
-                        else
-                        {
-                            HREF = URL + HREF;
-                        }
-                    }
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
+                    if (HREF.StartsWith("/"))
+                    {
+                        HREF = root.GetLeftPart(UriPartial.Authority) + HREF;
+                    }
                     // The same three-way split as the contact methods: hrefs starting with ".." or
                     // plain relative names are resolved, while "http..." and already-prefixed ones
                     // are kept.
@@ -336,9 +305,9 @@ namespace ZenreRo.com___Email_Grabber
                         }
                         catch
                         {
-                            // After a failed resolution the empty string continues into the
-                            // duplicate check below.
-                            HREF = "";
+                            // A href the Uri constructor rejects is skipped, so no empty
+                            // entry is listed.
+                            continue;
                         }
                     }
                     for (int i = 0; i < LB.Items.Count; i++)
@@ -390,19 +359,12 @@ namespace ZenreRo.com___Email_Grabber
                 }
                 if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
                 {
-                    if (HREF.StartsWith("/"))
-                    {
-                        if (URL.EndsWith("/"))
-                        {
-                            HREF = URL.Remove(URL.Length - 1, 1) + HREF;
-                        }
-                        else
-                        {
-                            HREF = URL + HREF;
-                        }
-                    }
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
+                    if (HREF.StartsWith("/"))
+                    {
+                        HREF = root.GetLeftPart(UriPartial.Authority) + HREF;
+                    }
                     if ((HREF.StartsWith("..")) || ((!HREF.StartsWith("/")) && (!HREF.StartsWith("http"))))
                     {
                         try
@@ -455,19 +417,12 @@ namespace ZenreRo.com___Email_Grabber
                 }
                 if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
                 {
-                    if (HREF.StartsWith("/"))
-                    {
-                        if (URL.EndsWith("/"))
-                        {
-                            HREF = URL.Remove(URL.Length - 1, 1) + HREF;
-                        }
-                        else
-                        {
-                            HREF = URL + HREF;
-                        }
-                    }
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
+                    if (HREF.StartsWith("/"))
+                    {
+                        HREF = root.GetLeftPart(UriPartial.Authority) + HREF;
+                    }
                     if ((HREF.StartsWith("..")) || ((!HREF.StartsWith("/")) && (!HREF.StartsWith("http"))))
                     {
                         try
@@ -524,19 +479,12 @@ namespace ZenreRo.com___Email_Grabber
                 }
                 if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
                 {
-                    if (HREF.StartsWith("/"))
-                    {
-                        if (URL.EndsWith("/"))
-                        {
-                            HREF = URL.Remove(URL.Length - 1, 1) + HREF;
-                        }
-                        else
-                        {
-                            HREF = URL + HREF;
-                        }
-                    }
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
+                    if (HREF.StartsWith("/"))
+                    {
+                        HREF = root.GetLeftPart(UriPartial.Authority) + HREF;
+                    }
                     if ((HREF.StartsWith("..")) || ((!HREF.StartsWith("/")) && (!HREF.StartsWith("http"))))
                     {
                         try
@@ -590,19 +538,12 @@ namespace ZenreRo.com___Email_Grabber
                 }
                 if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
                 {
-                    if (HREF.StartsWith("/"))
-                    {
-                        if (URL.EndsWith("/"))
-                        {
-                            HREF = URL.Remove(URL.Length - 1, 1) + HREF;
-                        }
-                        else
-                        {
-                            HREF = URL + HREF;
-                        }
-                    }
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
+                    if (HREF.StartsWith("/"))
+                    {
+                        HREF = root.GetLeftPart(UriPartial.Authority) + HREF;
+                    }
                     if ((HREF.StartsWith("..")) || ((!HREF.StartsWith("/")) && (!HREF.StartsWith("http"))))
                     {
                         try
@@ -657,19 +598,12 @@ namespace ZenreRo.com___Email_Grabber
                 }
                 if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
                 {
-                    if (HREF.StartsWith("/"))
-                    {
-                        if (URL.EndsWith("/"))
-                        {
-                            HREF = URL.Remove(URL.Length - 1, 1) + HREF;
-                        }
-                        else
-                        {
-                            HREF = URL + HREF;
-                        }
-                    }
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
+                    if (HREF.StartsWith("/"))
+                    {
+                        HREF = root.GetLeftPart(UriPartial.Authority) + HREF;
+                    }
                     // An href starting with "http" but not followed by a scheme separator, such as
                     // "httpdocs/page.html", is treated as absolute and kept as written.
                     if ((HREF.StartsWith("..")) || ((!HREF.StartsWith("/")) && (!HREF.StartsWith("http"))))
@@ -911,6 +845,7 @@ namespace ZenreRo.com___Email_Grabber
             HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
             StreamReader sr = new StreamReader(myResponse.GetResponseStream());
             string returnString = sr.ReadToEnd();
+            myResponse.Close();
             return returnString;
         }
         /// <summary>
@@ -936,6 +871,7 @@ namespace ZenreRo.com___Email_Grabber
             HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
             StreamReader sr = new StreamReader(myResponse.GetResponseStream());
             string returnString = sr.ReadToEnd();
+            myResponse.Close();
             return returnString;
         }
         /// <summary>
@@ -961,6 +897,7 @@ namespace ZenreRo.com___Email_Grabber
             HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
             StreamReader sr = new StreamReader(myResponse.GetResponseStream());
             string returnString = sr.ReadToEnd();
+            myResponse.Close();
             return returnString;
         }
         /// <summary>
@@ -986,6 +923,7 @@ namespace ZenreRo.com___Email_Grabber
             HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
             StreamReader sr = new StreamReader(myResponse.GetResponseStream());
             string returnString = sr.ReadToEnd();
+            myResponse.Close();
             return returnString;
         }
     }

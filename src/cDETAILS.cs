@@ -43,6 +43,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.IgnoreCase);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, "<span class=\\\"pp-place-title\\\"><span>(?<CNAME>.*?)</span>", RegexOptions.IgnoreCase);
                 if ((ml0.Success) && (ml0.Groups["CNAME"].Value != null))
@@ -127,6 +128,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.Singleline);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, ">(?<CNAME>.*?)</a>\r\n", RegexOptions.IgnoreCase);
                 // The name pattern needs "</a>" followed by CR LF. A page with bare LF line
@@ -214,6 +216,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.Singleline);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, "listing\\\",\\\"name\\\":\\\"(?<CNAME>.*?)\\\"", RegexOptions.IgnoreCase);
                 // The name comes from a JSON-style "name" field that follows a "listing" value,
@@ -291,6 +294,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.Singleline);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, "listingTitle\\\">(?<CNAME>.*?)</span>", RegexOptions.IgnoreCase);
                 if ((ml0.Success) && (ml0.Groups["CNAME"].Value != null))
@@ -366,6 +370,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.IgnoreCase);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, "class=\\\"yschttl spt\\\">(?<CNAME>.*?)</a>", RegexOptions.IgnoreCase);
                 if ((ml0.Success) && (ml0.Groups["CNAME"].Value != null))
@@ -441,6 +446,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.Singleline);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, ">(?<CNAME>.*?)</span>", RegexOptions.IgnoreCase);
                 if ((ml0.Success) && (ml0.Groups["CNAME"].Value != null))
@@ -534,6 +540,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.Singleline);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, ">(?<CNAME>.*?)<", RegexOptions.IgnoreCase);
                 if ((ml0.Success) && (ml0.Groups["CNAME"].Value != null))
@@ -610,6 +617,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.Singleline);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, "name:\\\"(?<CNAME>.*?)\\\"", RegexOptions.IgnoreCase);
                 if ((ml0.Success) && (ml0.Groups["CNAME"].Value != null))
@@ -678,6 +686,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.Singleline);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, "class=\\\"fn org\\\">(?<CNAME>.*?)</a>", RegexOptions.IgnoreCase);
                 if ((ml0.Success) && (ml0.Groups["CNAME"].Value != null))
@@ -762,6 +771,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.Singleline);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, "title=\\\".+?\\\">(?<CNAME>.*?)</a>", RegexOptions.IgnoreCase);
                 // .+? skips the title attribute's value, so the name is the text of the anchor
@@ -868,6 +878,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.Singleline);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, ">(?<CNAME>.*?)</a>", RegexOptions.IgnoreCase);
                 if ((ml0.Success) && (ml0.Groups["CNAME"].Value != null))
@@ -960,6 +971,7 @@ namespace ZenreRo.com___Email_Grabber
             MatchCollection matches0 = Regex.Matches(HTMLSOURCE, REG, RegexOptions.Singleline);
             foreach (Match match0 in matches0)
             {
+                SR = "";
                 //BUSINESS NAME
                 Match ml0 = Regex.Match(match0.Groups["value"].Value, "<h3>(?<CNAME>.*?)<", RegexOptions.IgnoreCase);
                 if ((ml0.Success) && (ml0.Groups["CNAME"].Value != null))

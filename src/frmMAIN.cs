@@ -159,7 +159,7 @@ namespace ZenreRo.com___Email_Grabber
 
             lblCF.Text = lvEMAIL.Items.Count.ToString();
 
-            if (ACCESSED == lbLINKS.Items.Count-1 && BW1.IsBusy == false && BW2.IsBusy == false && BW3.IsBusy == false)
+            if (ACCESSED == lbLINKS.Items.Count-1 && BW1.IsBusy == false && BW2.IsBusy == false && BW3.IsBusy == false && BW4.IsBusy == false)
             {
                 if (PLAY == 'Y')
                 {
@@ -187,7 +187,7 @@ namespace ZenreRo.com___Email_Grabber
         private void pUPDATE2()
         {
             
-            if (BWE1.IsBusy == false && BWE2.IsBusy == false && BWE3.IsBusy == false && PLAY == 'Y')
+            if (BWE1.IsBusy == false && BWE2.IsBusy == false && BWE3.IsBusy == false && BWE4.IsBusy == false && BWE5.IsBusy == false && BWE6.IsBusy == false && PLAY == 'Y')
             {
                 PLAY = 'N';
                 sbPB1.Visible = false;
@@ -250,6 +250,7 @@ namespace ZenreRo.com___Email_Grabber
 
                             if (strarrlnData.Length > 1)
                             {
+                                Array.Resize(ref strarrlnData, Math.Max(strarrlnData.Length, 5));
                                 string CE;
                                 CE = "";
                                 if (strarrlnData.Length > 5)
@@ -271,6 +272,7 @@ namespace ZenreRo.com___Email_Grabber
 
                     }
                     lvEMAIL.EndUpdate();
+                    fAllLines.Close();
                 }
                 catch (Exception imex)
                 {
@@ -342,7 +344,7 @@ namespace ZenreRo.com___Email_Grabber
         private void cmdSTOP_Click(object sender, EventArgs e)
         {
             lblCANCEL.Text = "Y";
-            if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy | BWE1.IsBusy | BWE2.IsBusy | BWE3.IsBusy)
+            if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy | BW4.IsBusy | BWE1.IsBusy | BWE2.IsBusy | BWE3.IsBusy | BWE4.IsBusy | BWE5.IsBusy | BWE6.IsBusy)
             {
                 lblCANCEL.Text = "Y";
                 pictureBox1.Visible = true;
@@ -488,7 +490,7 @@ namespace ZenreRo.com___Email_Grabber
         {
 
 
-            if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy)
+            if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy | BW4.IsBusy)
             {
 
                 MessageBox.Show("Scan in progress...");
@@ -964,7 +966,7 @@ namespace ZenreRo.com___Email_Grabber
 
         private void cmsLVgw_Click(object sender, EventArgs e)
         {
-            if (lvEMAIL.FocusedItem.SubItems.Count > 1)
+            if (lvEMAIL.FocusedItem != null && lvEMAIL.FocusedItem.SubItems.Count > 1)
             {
 
                 Uri site = pWEBURI(lvEMAIL.FocusedItem.SubItems[3].Text);
@@ -995,7 +997,10 @@ namespace ZenreRo.com___Email_Grabber
 
 
 
-            Process.Start("mailto:?bcc=" + lvEMAIL.FocusedItem.SubItems[4].Text);
+            if (lvEMAIL.FocusedItem != null)
+            {
+                Process.Start("mailto:?bcc=" + lvEMAIL.FocusedItem.SubItems[4].Text);
+            }
         }
 
         private void sendToSelectedContactsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1090,7 +1095,7 @@ namespace ZenreRo.com___Email_Grabber
 
             }
             // restart if process is busy
-            if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy | BWE1.IsBusy | BWE2.IsBusy | BWE2.IsBusy)
+            if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy | BW4.IsBusy | BWE1.IsBusy | BWE2.IsBusy | BWE3.IsBusy | BWE4.IsBusy | BWE5.IsBusy | BWE6.IsBusy)
             {
                 T1CTR--;
             }
@@ -1298,7 +1303,7 @@ namespace ZenreRo.com___Email_Grabber
 
             if (maxE > 0)
             {
-                if (BWE1.IsBusy == false && BWE2.IsBusy == false && BWE3.IsBusy == false)
+                if (BWE1.IsBusy == false && BWE2.IsBusy == false && BWE3.IsBusy == false && BWE4.IsBusy == false && BWE5.IsBusy == false && BWE6.IsBusy == false)
                 {
 
 

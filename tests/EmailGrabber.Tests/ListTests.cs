@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -62,13 +63,15 @@ namespace EmailGrabber.Tests
             frmMAIN form = Behind.Form("0");
             string csv = NewFile(".csv");
             File.WriteAllText(csv, "Joe's Plumbing,(217) 555-0101,http://joesplumbing.example,joe@joesplumbing.example,12 Elm St, Springfield, IL\n"
-                + "Acme Pipe Works,(217) 555-0102,,sales@acmepipe.example,40 Main St\n");
+                + "Acme Pipe Works,(217) 555-0102,,sales@acmepipe.example,40 Main St\n"
+                + "Flow Masters,(217) 555-0103,\n");
             Behind.ChooseFile(() => Behind.Click(form, "cmdIMPORT_Click"), csv);
             File.Delete(csv);
             Assert.Equal(new[]
             {
                 new[] { "Joe's Plumbing", "12 Elm St Springfield IL", "(217) 555-0101", "http://joesplumbing.example", "joe@joesplumbing.example" },
                 new[] { "Acme Pipe Works", "40 Main St", "(217) 555-0102", "", "sales@acmepipe.example" },
+                new[] { "Flow Masters", "", "(217) 555-0103", "", "" },
             }, Behind.Rows(form));
             form.Dispose();
         }
@@ -109,6 +112,19 @@ namespace EmailGrabber.Tests
             Assert.Null(address(null));
             Assert.Null(address("ftp://files.example/list.txt"));
             Assert.Null(address("mailto:joe@joesplumbing.example"));
+
+            // Opened over no row, the menu keeps what an earlier selection enabled; with no
+            // focused row, Go to Website and Send Email open nothing.
+            frmMAIN form = Behind.Form("0", JOE);
+            ListView list = Behind.Get<ListView>(form, "lvEMAIL");
+            list.Items[0].Selected = true;
+            Behind.Call(form, "cmsLV_Opening", form, new CancelEventArgs());
+            list.Items[0].Selected = false;
+            Behind.Call(form, "cmsLV_Opening", form, new CancelEventArgs());
+            Assert.True(Behind.Get<ToolStripMenuItem>(form, "cmsLVgw").Enabled);
+            Behind.Click(form, "cmsLVgw_Click");
+            Behind.Click(form, "cmsLVse_Click");
+            form.Dispose();
         }
 
         [Fact]

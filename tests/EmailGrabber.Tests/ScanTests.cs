@@ -1,4 +1,7 @@
+using System.ComponentModel;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 using ZenreRo.com___Email_Grabber;
@@ -117,6 +120,48 @@ namespace EmailGrabber.Tests
             Behind.WaitFor(() => !Scanning(form) && Status(form) == "Ready.");
             Assert.Equal("4 / 10", Behind.Get<Label>(form, "lblSU").Text);
             Assert.Equal(PLUMBERS, Rows(form));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void EachDownloaderGivesItsConnectionBackForTheNextFetch()
+        {
+            // Two connections to one proxy at most: one never given back makes the third fetch time out.
+            foreach (string downloader in new[] { "GETHTML7", "GETHTML8", "GETHTML9", "GETHTML10" })
+            {
+                for (int fetch = 0; fetch < 3; fetch++)
+                {
+                    string page = (string)typeof(cGETHTML).GetMethod(downloader).Invoke(null, new object[]
+                        { PLUMBERS[0][3], new TextBox { Text = "127.0.0.1" }, new MaskedTextBox { Text = web.Port.ToString() }, new TextBox(), new MaskedTextBox() });
+                    Assert.Contains("Contact", page);
+                }
+            }
+        }
+
+        [Fact]
+        public void GoAndFindEmailsWaitForTheFourthWorkers()
+        {
+            // A proxy that takes the connection and never answers keeps the fourth workers busy.
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            frmMAIN form = Behind.Form("1", PLUMBERS.Take(4).Select(p => p.Concat(new[] { "" }).ToArray()).ToArray());
+            Behind.Get<CheckBox>(form, "checkBox1").Checked = true;
+            Behind.Get<TextBox>(form, "tbPA").Text = "127.0.0.1";
+            Behind.Get<MaskedTextBox>(form, "tbPO").Text = ((IPEndPoint)silent.LocalEndpoint).Port.ToString();
+            Behind.Get<string[]>(form, "URL")[4] = PLUMBERS[0][3];
+            // As after Stop: each takes its one page and no further one.
+            Behind.Get<Label>(form, "lblCANCEL").Text = "Y";
+            Behind.Get<BackgroundWorker>(form, "BW4").RunWorkerAsync();
+            Behind.Get<BackgroundWorker>(form, "BWE4").RunWorkerAsync();
+
+            Assert.Equal("Scan in progress.", Behind.Message(() => Behind.Click(form, "cmdEMAIL_Click")));
+            Behind.Get<TextBox>(form, "tbURL").Text = "plumber";
+            Behind.Get<TextBox>(form, "tbLOC").Text = "Springfield";
+            Behind.Get<ComboBox>(form, "cbSE").SelectedItem = "Yellow Pages US";
+            Assert.Equal("Scan in progress...", Behind.Message(() => Behind.Click(form, "cmdGO_Click")));
+            Assert.Equal(4, Behind.Rows(form).Length);
+            silent.Stop();
+            Behind.WaitFor(() => !Scanning(form));
             form.Dispose();
         }
 
