@@ -35,7 +35,7 @@ namespace EmailGrabber.Tests
         frmMAIN Scan(string source, string keyword = "plumber", string location = "Springfield")
         {
             frmMAIN form = Behind.Form();
-            web.UseProxy(form);
+            StandIn.UseProxy(form, web.Port);
             Behind.Get<TextBox>(form, "tbURL").Text = keyword;
             Behind.Get<TextBox>(form, "tbLOC").Text = location;
             ComboBox sources = Behind.Get<ComboBox>(form, "cbSE");
@@ -145,9 +145,7 @@ namespace EmailGrabber.Tests
             TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
             silent.Start();
             frmMAIN form = Behind.Form("1", PLUMBERS.Take(4).Select(p => p.Concat(new[] { "" }).ToArray()).ToArray());
-            Behind.Get<CheckBox>(form, "checkBox1").Checked = true;
-            Behind.Get<TextBox>(form, "tbPA").Text = "127.0.0.1";
-            Behind.Get<MaskedTextBox>(form, "tbPO").Text = ((IPEndPoint)silent.LocalEndpoint).Port.ToString();
+            StandIn.UseProxy(form, ((IPEndPoint)silent.LocalEndpoint).Port);
             Behind.Get<string[]>(form, "URL")[4] = PLUMBERS[0][3];
             // As after Stop: each takes its one page and no further one.
             Behind.Get<Label>(form, "lblCANCEL").Text = "Y";

@@ -25,12 +25,12 @@ namespace EmailGrabber.Tests
             server.StandardOutput.ReadLine();
         }
 
-        /// <summary>Fills the Options tab as a user would, to send every fetch through the stand-in.</summary>
-        public void UseProxy(frmMAIN form)
+        /// <summary>Fills the Options tab as a user would, to send every fetch through the proxy on this loopback port.</summary>
+        public static void UseProxy(frmMAIN form, int port)
         {
             Behind.Get<CheckBox>(form, "checkBox1").Checked = true;
             Behind.Get<TextBox>(form, "tbPA").Text = "127.0.0.1";
-            Behind.Get<MaskedTextBox>(form, "tbPO").Text = Port.ToString();
+            Behind.Get<MaskedTextBox>(form, "tbPO").Text = port.ToString();
         }
 
         public void Dispose()
