@@ -58,7 +58,7 @@ namespace ZenreRo.com___Email_Grabber
                     // Hrefs that are empty, a bare "#", a mailto: link or a javascript: call are
                     // not resolved. The surrounding branch still ends the loop for them, through
                     // the break after this block.
-                    if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
+                    if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (!HREF.Contains("javascript:")))
                     {
                         Uri baseUri = new Uri(URL);
                         Uri root = new Uri(baseUri, "/");
@@ -121,7 +121,7 @@ namespace ZenreRo.com___Email_Grabber
                 if (val.ToLower().Contains("contact"))
                 {
                     HREF = match.Groups["href"].Value;
-                    if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
+                    if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (!HREF.Contains("javascript:")))
                     {
                         Uri baseUri = new Uri(URL);
                         Uri root = new Uri(baseUri, "/");
@@ -165,7 +165,7 @@ namespace ZenreRo.com___Email_Grabber
                 if (val.ToLower().Contains("contact"))
                 {
                     HREF = match.Groups["href"].Value;
-                    if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
+                    if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (!HREF.Contains("javascript:")))
                     {
                         Uri baseUri = new Uri(URL);
                         Uri root = new Uri(baseUri, "/");
@@ -210,7 +210,7 @@ namespace ZenreRo.com___Email_Grabber
                 if (val.ToLower().Contains("contact"))
                 {
                     HREF = match.Groups["href"].Value;
-                    if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
+                    if ((HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (!HREF.Contains("javascript:")))
                     {
                         Uri baseUri = new Uri(URL);
                         Uri root = new Uri(baseUri, "/");
@@ -254,16 +254,16 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string pattern = "href=['\"\\\\](?<href>.*?)['\"\\\\].*?>(?<value>.*?)</a>";
             string HREF;
-            // FLAG2 records whether the anchor text is one of the filter words. FAG2 records
+            // WORDMATCH records whether the anchor text is one of the filter words. LISTED records
             // whether the resolved link is already in LB. Both hold 'Y' or 'N'.
-            char FLAG2, FAG2 = 'N';
+            char WORDMATCH, LISTED = 'N';
             MatchCollection matches = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match match in matches)
             {
                 // Both flags are reset for every anchor, so a hit on one anchor never carries over
                 // to the next.
-                FAG2 = 'N';
-                FLAG2 = 'N';
+                LISTED = 'N';
+                WORDMATCH = 'N';
                 string val = match.Groups["value"].Value.Trim();
                 HREF = match.Groups["href"].Value;
                 // The comma list holds the single characters ">" and "<" for arrow-style paging
@@ -278,14 +278,14 @@ namespace ZenreRo.com___Email_Grabber
                     // whole trimmed inner text must equal a filter word.
                     if (val.ToLower() == s)
                     {
-                        FLAG2 = 'Y';
+                        WORDMATCH = 'Y';
                         break;
                     }
                 }
                 // Here the exclusion of empty, "#", mailto: and javascript: hrefs simply skips the
                 // anchor and the loop goes on to the next one, unlike the contact methods, which
                 // stop at the first contact anchor.
-                if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
+                if ((WORDMATCH == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (!HREF.Contains("javascript:")))
                 {
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
@@ -314,14 +314,14 @@ namespace ZenreRo.com___Email_Grabber
                     {
                         if (LB.Items[i].ToString() == HREF)
                         {
-                            FAG2 = 'Y';
+                            LISTED = 'Y';
                             break;
                         }
                     }
                     // Only links not already present are appended, so repeated calls over several
                     // pages of one site build up a list of unique addresses in the order they were
                     // first seen.
-                    if (FAG2 == 'N')
+                    if (LISTED == 'N')
                         LB.Items.Add(HREF);
                 }
             }
@@ -338,12 +338,12 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string pattern = "href=['\"\\\\](?<href>.*?)['\"\\\\].*?>(?<value>.*?)</a>";
             string HREF;
-            char FLAG2, FAG2 = 'N';
+            char WORDMATCH, LISTED = 'N';
             MatchCollection matches = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match match in matches)
             {
-                FAG2 = 'N';
-                FLAG2 = 'N';
+                LISTED = 'N';
+                WORDMATCH = 'N';
                 string val = match.Groups["value"].Value.Trim();
                 HREF = match.Groups["href"].Value;
                 string FILTER = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
@@ -353,11 +353,11 @@ namespace ZenreRo.com___Email_Grabber
                     // are plain ASCII lowercase. So "NEXT" matches "next" in ordinary cultures.
                     if (val.ToLower() == s)
                     {
-                        FLAG2 = 'Y';
+                        WORDMATCH = 'Y';
                         break;
                     }
                 }
-                if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
+                if ((WORDMATCH == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (!HREF.Contains("javascript:")))
                 {
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
@@ -383,11 +383,11 @@ namespace ZenreRo.com___Email_Grabber
                     {
                         if (LB.Items[i].ToString() == HREF)
                         {
-                            FAG2 = 'Y';
+                            LISTED = 'Y';
                             break;
                         }
                     }
-                    if (FAG2 == 'N')
+                    if (LISTED == 'N')
                         LB.Items.Add(HREF);
                 }
             }
@@ -398,12 +398,12 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string pattern = "href=['\"\\\\](?<href>.*?)['\"\\\\].*?>(?<value>.*?)</a>";
             string HREF;
-            char FLAG2, FAG2 = 'N';
+            char WORDMATCH, LISTED = 'N';
             MatchCollection matches = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match match in matches)
             {
-                FAG2 = 'N';
-                FLAG2 = 'N';
+                LISTED = 'N';
+                WORDMATCH = 'N';
                 string val = match.Groups["value"].Value.Trim();
                 HREF = match.Groups["href"].Value;
                 string FILTER = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
@@ -411,11 +411,11 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (val.ToLower() == s)
                     {
-                        FLAG2 = 'Y';
+                        WORDMATCH = 'Y';
                         break;
                     }
                 }
-                if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
+                if ((WORDMATCH == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (!HREF.Contains("javascript:")))
                 {
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
@@ -439,11 +439,11 @@ namespace ZenreRo.com___Email_Grabber
                     {
                         if (LB.Items[i].ToString() == HREF)
                         {
-                            FAG2 = 'Y';
+                            LISTED = 'Y';
                             break;
                         }
                     }
-                    if (FAG2 == 'N')
+                    if (LISTED == 'N')
                         LB.Items.Add(HREF);
                 }
             }
@@ -458,12 +458,12 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string pattern = "href=['\"\\\\](?<href>.*?)['\"\\\\].*?>(?<value>.*?)</a>";
             string HREF;
-            char FLAG2, FAG2 = 'N';
+            char WORDMATCH, LISTED = 'N';
             MatchCollection matches = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match match in matches)
             {
-                FAG2 = 'N';
-                FLAG2 = 'N';
+                LISTED = 'N';
+                WORDMATCH = 'N';
                 // The value group may include nested tags or entities such as "&gt;", which then
                 // fail the exact comparison unless the page writes a literal ">" or "<".
                 string val = match.Groups["value"].Value.Trim();
@@ -473,11 +473,11 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (val.ToLower() == s)
                     {
-                        FLAG2 = 'Y';
+                        WORDMATCH = 'Y';
                         break;
                     }
                 }
-                if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
+                if ((WORDMATCH == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (!HREF.Contains("javascript:")))
                 {
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
@@ -501,11 +501,11 @@ namespace ZenreRo.com___Email_Grabber
                     {
                         if (LB.Items[i].ToString() == HREF)
                         {
-                            FAG2 = 'Y';
+                            LISTED = 'Y';
                             break;
                         }
                     }
-                    if (FAG2 == 'N')
+                    if (LISTED == 'N')
                         LB.Items.Add(HREF);
                 }
             }
@@ -519,12 +519,12 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string pattern = "href=['\"\\\\](?<href>.*?)['\"\\\\].*?>(?<value>.*?)</a>";
             string HREF;
-            char FLAG2, FAG2 = 'N';
+            char WORDMATCH, LISTED = 'N';
             MatchCollection matches = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match match in matches)
             {
-                FAG2 = 'N';
-                FLAG2 = 'N';
+                LISTED = 'N';
+                WORDMATCH = 'N';
                 string val = match.Groups["value"].Value.Trim();
                 HREF = match.Groups["href"].Value;
                 string FILTER = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
@@ -532,11 +532,11 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (val.ToLower() == s)
                     {
-                        FLAG2 = 'Y';
+                        WORDMATCH = 'Y';
                         break;
                     }
                 }
-                if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
+                if ((WORDMATCH == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (!HREF.Contains("javascript:")))
                 {
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
@@ -560,11 +560,11 @@ namespace ZenreRo.com___Email_Grabber
                     {
                         if (LB.Items[i].ToString() == HREF)
                         {
-                            FAG2 = 'Y';
+                            LISTED = 'Y';
                             break;
                         }
                     }
-                    if (FAG2 == 'N')
+                    if (LISTED == 'N')
                         LB.Items.Add(HREF);
                 }
             }
@@ -579,12 +579,12 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string pattern = "href=['\"\\\\](?<href>.*?)['\"\\\\].*?>(?<value>.*?)</a>";
             string HREF;
-            char FLAG2, FAG2 = 'N';
+            char WORDMATCH, LISTED = 'N';
             MatchCollection matches = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match match in matches)
             {
-                FAG2 = 'N';
-                FLAG2 = 'N';
+                LISTED = 'N';
+                WORDMATCH = 'N';
                 string val = match.Groups["value"].Value.Trim();
                 HREF = match.Groups["href"].Value;
                 string FILTER = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
@@ -592,11 +592,11 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (val.ToLower() == s)
                     {
-                        FLAG2 = 'Y';
+                        WORDMATCH = 'Y';
                         break;
                     }
                 }
-                if ((FLAG2 == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (HREF != "") && (!HREF.Contains("javascript:")))
+                if ((WORDMATCH == 'Y') && (HREF != "") && (HREF != "#") && (!HREF.Contains("mailto:")) && (!HREF.Contains("javascript:")))
                 {
                     Uri baseUri = new Uri(URL);
                     Uri root = new Uri(baseUri, "/");
@@ -622,11 +622,11 @@ namespace ZenreRo.com___Email_Grabber
                     {
                         if (LB.Items[i].ToString() == HREF)
                         {
-                            FAG2 = 'Y';
+                            LISTED = 'Y';
                             break;
                         }
                     }
-                    if (FAG2 == 'N')
+                    if (LISTED == 'N')
                         LB.Items.Add(HREF);
                 }
             }
