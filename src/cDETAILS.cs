@@ -106,9 +106,9 @@ namespace ZenreRo.com___Email_Grabber
                     if (W.Contains("http://")) { W = W.Replace("http://", ""); }
                     if (W.Contains(" "))
                     {
-                        // The chained assignment clears both W and the cell. Captured text with a
-                        // space, e.g. "Visit site", is treated as a label rather than an address.
-                        LV.Items[IT].SubItems[3].Text = W = "";
+                        // Captured text with a space, e.g. "Visit site", is treated as a label
+                        // rather than an address, so the cell is cleared.
+                        LV.Items[IT].SubItems[3].Text = "";
                     }
                     else
                     {
@@ -157,11 +157,9 @@ namespace ZenreRo.com___Email_Grabber
                 string Address = "";
                 if ((ml1.Success))
                 {
-                    // ToString on a string returns that same string.
-                    Address = ml1.Groups["ADD"].Value.ToString();
+                    Address = ml1.Groups["ADD"].Value;
                 }
 
-                if (Address != null && Address.Contains("<br/>")) { Address.ToString().Trim(); }
                 // The captured address is written as found, including any <br/> tags or line
                 // breaks inside it.
                 LV.Items[IT].SubItems[1].Text = Address;
@@ -194,7 +192,7 @@ namespace ZenreRo.com___Email_Grabber
                     if (W.Contains("http://")) { W = W.Replace("http://", ""); }
                     if (W.Contains(" "))
                     {
-                        LV.Items[IT].SubItems[3].Text = W = "";
+                        LV.Items[IT].SubItems[3].Text = "";
                     }
                     else
                     {
@@ -272,7 +270,7 @@ namespace ZenreRo.com___Email_Grabber
                     if (W.Contains("http://")) { W = W.Replace("http://", ""); }
                     if (W.Contains(" "))
                     {
-                        LV.Items[IT].SubItems[3].Text = W = "";
+                        LV.Items[IT].SubItems[3].Text = "";
                     }
                     else
                     {
@@ -349,7 +347,7 @@ namespace ZenreRo.com___Email_Grabber
                     if (W.Contains("http://")) { W = W.Replace("http://", ""); }
                     if (W.Contains(" "))
                     {
-                        LV.Items[IT].SubItems[3].Text = W = "";
+                        LV.Items[IT].SubItems[3].Text = "";
                     }
                     else
                     {
@@ -425,7 +423,7 @@ namespace ZenreRo.com___Email_Grabber
                     if (W.Contains("http://")) { W = W.Replace("http://", ""); }
                     if ((W.Contains(" ")) || (W == "Website"))
                     {
-                        LV.Items[IT].SubItems[3].Text = W = "";
+                        LV.Items[IT].SubItems[3].Text = "";
                     }
                     else
                     {
@@ -470,7 +468,7 @@ namespace ZenreRo.com___Email_Grabber
                 string Address = "";
                 if ((ml1.Success))
                 {
-                    Address = ml1.Groups["ADD"].Value.ToString();
+                    Address = ml1.Groups["ADD"].Value;
                 }
                 if (Address != null)
                 {
@@ -480,7 +478,7 @@ namespace ZenreRo.com___Email_Grabber
                     // Collapses every run of whitespace to one space and trims the ends. For
                     // example, "12  Main St <br/>\n Town" becomes "12  Main St  Town" after the
                     // replaces, then "12 Main St Town".
-                    Address = System.Text.RegularExpressions.Regex.Replace(Address, @"\s+", " ").Trim();
+                    Address = Regex.Replace(Address, @"\s+", " ").Trim();
                 }
                 LV.Items[IT].SubItems[1].Text = Address;
 
@@ -563,9 +561,8 @@ namespace ZenreRo.com___Email_Grabber
                 string Address = "";
                 if ((ml1.Success))
                 {
-                    Address = ml1.Groups["ADD"].Value.ToString();
+                    Address = ml1.Groups["ADD"].Value;
                 }
-                if (Address != null && Address.Contains("<br/>")) { Address.ToString().Trim(); }
                 LV.Items[IT].SubItems[1].Text = Address;
 
 
@@ -594,7 +591,7 @@ namespace ZenreRo.com___Email_Grabber
                     if (W.Contains("http://")) { W = W.Replace("http://", ""); }
                     if (W.Contains(" "))
                     {
-                        LV.Items[IT].SubItems[3].Text = W = "";
+                        LV.Items[IT].SubItems[3].Text = "";
                     }
                     else
                     {
@@ -667,7 +664,7 @@ namespace ZenreRo.com___Email_Grabber
                     if (W.Contains("http://")) { W = W.Replace("http://", ""); }
                     if (W.Contains(" "))
                     {
-                        LV.Items[IT].SubItems[3].Text = W = "";
+                        LV.Items[IT].SubItems[3].Text = "";
                     }
                     else
                     {
@@ -752,7 +749,7 @@ namespace ZenreRo.com___Email_Grabber
                     if (W.Contains("http://")) { W = W.Replace("http://", ""); }
                     if (W.Contains(" "))
                     {
-                        LV.Items[IT].SubItems[3].Text = W = "";
+                        LV.Items[IT].SubItems[3].Text = "";
                     }
                     else
                     {
@@ -949,7 +946,7 @@ namespace ZenreRo.com___Email_Grabber
                     if (W.Contains("http://")) { W = W.Replace("http://", ""); }
                     if (W.Contains(" "))
                     {
-                        LV.Items[IT].SubItems[3].Text = W = "";
+                        LV.Items[IT].SubItems[3].Text = "";
                     }
                     else
                     {
