@@ -783,9 +783,6 @@ namespace ZenreRo.com___Email_Grabber
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            Process p1 = new Process();
-            p1.StartInfo.UseShellExecute = false;
-
             int lidout = 0, retVal = 0;
             string szOutputFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Web Data Shark!.xml");
             retVal = Ip2LibManaged.CallInstantPLUS(0, "INSTANTPLUS_KEY_PLACEHOLDER", szOutputFile);
