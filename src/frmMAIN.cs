@@ -221,7 +221,7 @@ namespace ZenreRo.com___Email_Grabber
 
         private void cmdIMPORT_Click(object sender, EventArgs e)
         {
-            if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy)
+            if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy | BW4.IsBusy)
             {
                 MessageBox.Show("Scan in progress...");
                 return;
@@ -291,7 +291,7 @@ namespace ZenreRo.com___Email_Grabber
         private void CMDRD_Click(object sender, EventArgs e)
         {
 
-            if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy)
+            if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy | BW4.IsBusy)
             {
                 MessageBox.Show("Scan in progress...");
             }
@@ -376,7 +376,7 @@ namespace ZenreRo.com___Email_Grabber
         {
             if (lblISTRIAL.Text == "0")
             {
-                if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy)
+                if (BWGETLINKS.IsBusy | BW1.IsBusy | BW2.IsBusy | BW3.IsBusy | BW4.IsBusy)
                 {
                     MessageBox.Show("Scan in progress...");
                 }

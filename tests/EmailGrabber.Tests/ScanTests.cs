@@ -139,12 +139,12 @@ namespace EmailGrabber.Tests
         }
 
         [Fact]
-        public void GoAndFindEmailsWaitForTheFourthWorkers()
+        public void GoFindEmailsAndTheListButtonsWaitForTheFourthWorkers()
         {
             // A proxy that takes the connection and never answers keeps the fourth workers busy.
             TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
             silent.Start();
-            frmMAIN form = Behind.Form("1", PLUMBERS.Take(4).Select(p => p.Concat(new[] { "" }).ToArray()).ToArray());
+            frmMAIN form = Behind.Form("0", PLUMBERS.Take(4).Select(p => p.Concat(new[] { "" }).ToArray()).ToArray());
             StandIn.UseProxy(form, ((IPEndPoint)silent.LocalEndpoint).Port);
             Behind.Get<string[]>(form, "URL")[4] = PLUMBERS[0][3];
             // As after Stop: each takes its one page and no further one.
@@ -157,6 +157,10 @@ namespace EmailGrabber.Tests
             Behind.Get<TextBox>(form, "tbLOC").Text = "Springfield";
             Behind.Get<ComboBox>(form, "cbSE").SelectedItem = "Yellow Pages US";
             Assert.Equal("Scan in progress...", Behind.Message(() => Behind.Click(form, "cmdGO_Click")));
+            foreach (string button in new[] { "cmdIMPORT_Click", "CMDRD_Click", "cmdSAVE_Click" })
+            {
+                Assert.Equal("Scan in progress...", Behind.Message(() => Behind.Click(form, button)));
+            }
             Assert.Equal(4, Behind.Rows(form).Length);
             silent.Stop();
             Behind.WaitFor(() => !Scanning(form));
